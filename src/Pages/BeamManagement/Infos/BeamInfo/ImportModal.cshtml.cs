@@ -1,0 +1,50 @@
+using Microsoft.AspNetCore.Http;
+using Microsoft.AspNetCore.Mvc;
+using Microsoft.AspNetCore.Mvc.Rendering;
+using Zalvotia.Ics.BeamManagement.Infos;
+using Zalvotia.Ics.BeamManagement.Web.Pages.BeamManagement.Infos.BeamInfo.ViewModels;
+using Microsoft.Extensions.Logging;
+
+namespace Zalvotia.Ics.BeamManagement.Web.Pages.BeamManagement.Infos.BeamInfo;
+
+public class ImportModalModel : BeamManagementPageModel
+{
+    private readonly IBeamInfoExcelAppService _service;
+
+    [BindProperty]
+    public ImportBeamInfoViewModel ViewModel { get; set; }
+
+    public List<SelectListItem> EmptyItems { get; set; } = new List<SelectListItem>();
+
+    public ImportModalModel(IBeamInfoExcelAppService service)
+    {
+        _service = service;
+    }
+
+    public virtual async Task OnGetAsync()
+    {
+    }
+
+    public virtual async Task<IActionResult> OnPostAsync()
+    {
+        // A missing view model or file is only logged and still answers 204, so the client sees
+        // the same response as a completed import.
+        if (ViewModel == null)
+        {
+            Logger.LogError("ViewModel=null");
+            return NoContent();
+        }
+        if (ViewModel.UploadFile == null) {
+            Logger.LogError("ViewModel.UploadFile=null");
+            return NoContent();
+        }
+        Logger.LogInformation("UploadFile.FileName={FileName}", ViewModel.UploadFile.FileName);
+
+        // The Excel flag is true only when ".xlsx" appears after the first character of the file
+        // name, so "Beams.xlsx" passes and a name of just ".xlsx" does not; any other extension
+        // gives false.
+        var result = await _service.ImportAsync(await ViewModel.UploadFile.GetAllBytesAsync(), ViewModel.UploadFile.FileName.IndexOf(".xlsx") > 0, ViewModel.PartProjectId);
+        return NoContent();
+    }
+
+}
