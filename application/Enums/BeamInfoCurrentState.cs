@@ -1,0 +1,3 @@
+namespace Zalvotia.Ics.BeamManagement.Enums;
+
+public enum BeamInfoCurrentState { Planned, Producing, Stored, Erected }

@@ -1,0 +1,3 @@
+namespace Zalvotia.Ics.BeamManagement.Localization;
+
+public class BeamManagementResource;

@@ -1,0 +1,4 @@
+namespace Zalvotia.Ics.BeamManagement.Web.Shared;
+
+[DependsOn(typeof(BeamManagementApplicationModule))]
+public class BeamManagementWebSharedModule : AbpModule;
