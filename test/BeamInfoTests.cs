@@ -1,5 +1,8 @@
 using System.Net;
 using Microsoft.AspNetCore.Mvc.Testing;
+using NPOI.HSSF.UserModel;
+using NPOI.SS.UserModel;
+using NPOI.XSSF.UserModel;
 
 namespace BeamManagement.Tests;
 
@@ -56,5 +59,31 @@ public class BeamInfoTests
         var list = await List();
         Assert.Contains(id + "\",\"" + Names + "\"B-9\"", list);
         Assert.Contains("""{"Grade":"C50"}""", list);
+    }
+
+    [Theory]
+    [InlineData("beams.xlsx")]
+    [InlineData("beams.xls")]
+    public async Task Import_StoresSheetRowsInPartProject(string fileName)
+    {
+        IWorkbook workbook = fileName.EndsWith('x') ? new XSSFWorkbook() : new HSSFWorkbook();
+        var sheet = workbook.CreateSheet();
+        string[][] rows = [["Code", "Type", "Plan", "Span"], ["I-1", "T40", "2026-03-01", "30"], ["", "skipped"], ["I-2"]];
+        for (var i = 0; i < rows.Length; i++)
+        {
+            var row = sheet.CreateRow(i);
+            for (var j = 0; j < rows[i].Length; j++)
+            {
+                row.CreateCell(j).SetCellValue(rows[i][j]);
+            }
+        }
+        sheet.GetRow(3).CreateCell(2).SetCellValue(new DateTime(2026, 4, 1));
+        var stream = new MemoryStream();
+        workbook.Write(stream);
+        await Post("ImportModal", Part, new() { { new ByteArrayContent(stream.ToArray()), "ViewModel.UploadFile", fileName } });
+        var list = await List();
+        Assert.Contains(Names + "\"I-1\"" + ""","beamType":"T40","planTime":"2026-03-01T00:00:00","currentState":0,"extraProperties":{"Span":"30"}""", list);
+        Assert.Contains("I-2\",\"beamType\":null,\"planTime\":\"2026-04-01T00:00:00", list);
+        Assert.Equal(2, list.Split("\"code\"").Length - 1);
     }
 }
