@@ -5,7 +5,7 @@ public record ProjectNode(Guid Id, string Name, Guid? ParentId = null);
 
 public class ProjectLookup(IConfiguration configuration) : ITransientDependency
 {
-    private ProjectNode[] Nodes => configuration.GetSection("Projects").Get<ProjectNode[]>() ?? [];
+    private ProjectNode[] Nodes { get; } = configuration.GetSection("Projects").Get<ProjectNode[]>() ?? [];
 
     public ProjectNode Get(Guid id) => Nodes.FirstOrDefault(p => p.Id == id);
 
