@@ -40,10 +40,9 @@ public class ImportModalModel : BeamManagementPageModel
         }
         Logger.LogInformation("UploadFile.FileName={FileName}", ViewModel.UploadFile.FileName);
 
-        // The Excel flag is true only when ".xlsx" appears after the first character of the file
-        // name, so "Beams.xlsx" passes and a name of just ".xlsx" does not; any other extension
-        // gives false.
-        var result = await _service.ImportAsync(await ViewModel.UploadFile.GetAllBytesAsync(), ViewModel.UploadFile.FileName.IndexOf(".xlsx") > 0, ViewModel.PartProjectId);
+        // The Excel flag is true when the file name ends in ".xlsx", in any case; any other
+        // extension gives false.
+        var result = await _service.ImportAsync(await ViewModel.UploadFile.GetAllBytesAsync(), ViewModel.UploadFile.FileName.EndsWith(".xlsx", StringComparison.OrdinalIgnoreCase), ViewModel.PartProjectId);
         return NoContent();
     }
 
