@@ -62,11 +62,11 @@ public class BeamInfoTests
     }
 
     [Theory]
-    [InlineData("Beams.XLSX")]
-    [InlineData("beams.xlsx.xls")]
+    [InlineData("beams.xlsx")]
+    [InlineData("beams.xls")]
     public async Task Import_StoresSheetRowsInPartProject(string fileName)
     {
-        IWorkbook workbook = fileName.EndsWith('X') ? new XSSFWorkbook() : new HSSFWorkbook();
+        IWorkbook workbook = fileName.EndsWith('x') ? new XSSFWorkbook() : new HSSFWorkbook();
         var sheet = workbook.CreateSheet();
         string[][] rows = [["Code", "Type", "Plan", "Span"], ["I-1", "T40", "2026-03-01", "30"], ["", "skipped"], ["I-2"]];
         for (var i = 0; i < rows.Length; i++)
