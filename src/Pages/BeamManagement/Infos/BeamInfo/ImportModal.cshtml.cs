@@ -42,7 +42,7 @@ public class ImportModalModel : BeamManagementPageModel
 
         // The Excel flag is true when the file name ends in ".xlsx", in any case; any other
         // extension gives false.
-        var result = await _service.ImportAsync(await ViewModel.UploadFile.GetAllBytesAsync(), ViewModel.UploadFile.FileName.EndsWith(".xlsx", StringComparison.OrdinalIgnoreCase), ViewModel.PartProjectId);
+        await _service.ImportAsync(await ViewModel.UploadFile.GetAllBytesAsync(), ViewModel.UploadFile.FileName.EndsWith(".xlsx", StringComparison.OrdinalIgnoreCase), ViewModel.PartProjectId);
         return NoContent();
     }
 
